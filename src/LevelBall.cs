@@ -1,0 +1,88 @@
+using UnityEngine;
+
+/// <summary>
+/// Steps through the balls array one at a time; count is static, so every instance shares it and
+/// Start resets it to zero.
+/// </summary>
+public class LevelBall : MonoBehaviour {
+	public GameObject[] balls;
+	public GamePlay gameplay;
+	public GameObject button1;
+	public GameObject button2;
+	public static int count;
+	bool LevelFailed;
+	// Use this for initialization
+	void Start () {
+		count = 0;
+		// Here true means the fail check has not fired yet; it is cleared once so GameOver is
+		// scheduled only once.
+		LevelFailed = true;
+	}
+	public void BallButtonPressed(){
+		balls [count].GetComponent<Collider> ().enabled = false;
+		button1.SetActive (false);
+		button2.SetActive (true);
+		gameplay.SelectedCar.GetComponent<assetEnable> ().EnableBall ();
+		balls [count].SetActive (false);
+	}
+	public void TheifClick(){
+		button1.SetActive (false);
+		balls [count].GetComponent<Collider> ().enabled = false;
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doPullLeverCheck ();
+		// The 0.7 second delay lets the lever animation play before the ball is destroyed and the
+		// next one shown.
+		Invoke ("EnableNext",.7f);
+	}
+	public void EnableNext(){
+		Destroy (balls [count]);
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doPullLeverCheckFalse ();
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doDance2False ();
+		gameplay.SelectedCar.GetComponent<assetEnable> ().EnableBall ();
+		// Increments before indexing, so calling this on the last ball indexes past the end of the
+		// array.
+		count++;
+		balls [count].SetActive (true);
+	}
+	public void StonePressed(){
+		button1.SetActive (false);
+		balls [count].GetComponent<Collider> ().enabled = false;
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doDance2True ();
+		Invoke ("DisAblePull", .7f);
+	}
+	public void OrangePressed(){
+		button1.SetActive (false);
+		balls [count].GetComponent<Collider> ().enabled = false;
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doPullLeverCheck ();
+		Invoke ("DisAblePull", .7f);
+	}
+	public void DisAblePull(){
+		Destroy (balls[count]);
+		button2.SetActive (true);
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doPullLeverCheckFalse ();
+		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doDance2False ();
+		gameplay.SelectedCar.GetComponent<assetEnable> ().EnableBall ();
+
+	}
+	public void LevelFail(){
+		gameplay.GameOver ();
+	}
+	void Update(){
+		// Another script raises this static flag; it is cleared here so each throw advances count
+		// exactly once.
+		if (throwball.EnableNextBall) {
+			count++;
+
+			throwball.EnableNextBall = false;
+			if (LevelFailed) {
+				// When count reaches the array length every ball has been used, and the level
+				// fails two seconds later.
+				if (balls.Length == count) {
+					Invoke ("LevelFail", 2f);
+					LevelFailed = false;
+				} else {
+					balls [count].SetActive (true);
+				}
+			}
+		}
+	}
+}
