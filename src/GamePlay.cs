@@ -412,7 +412,7 @@ public class GamePlay : MonoBehaviour
 	}
 	public void ReduceScale ()
 	{
-		
+		SelectedCar.GetComponent<HealthDecrese>().count += 1;
 	}
 
 	public void RateImage()

@@ -1,0 +1,54 @@
+// Starts a level the way the example does, after clearing what the last test saved, and reads
+// what the game shows.
+using System.Linq;
+using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class GameTest
+{
+	protected GameTest()
+	{
+		PlayerPrefs.DeleteAll();
+		Advertisement.adReady = Advertisement.watchedToEnd = true;
+		Vungle.adAvailable = Vungle.watchedToEnd = true;
+		AudioListener.volume = 1;
+	}
+
+	// Starts LEVEL with CAR, then plays the commands; "wait 8" lets the intro end.
+	protected static void Play(int level, int car, params string[] commands)
+	{
+		Program.Start(level, car);
+		Then(commands);
+	}
+
+	protected static void Then(params string[] commands)
+	{
+		foreach (string command in commands)
+			Program.Command(command);
+	}
+
+	// The live object of that name, hidden or not; null once it is gone.
+	protected static GameObject Named(string name)
+	{
+		return GamePlayScene.built.FirstOrDefault(o => o && o.name == name) ?? GameObject.Find(name);
+	}
+
+	protected static bool Shown(string name)
+	{
+		return Named(name).activeInHierarchy;
+	}
+
+	protected static string Text(string name)
+	{
+		return Named(name).GetComponent<Text>().text;
+	}
+
+	protected static bool Bool(string name, string parameter)
+	{
+		return Named(name).GetComponent<Animator>().GetBool(parameter);
+	}
+}
