@@ -18,6 +18,7 @@ namespace UnityEngine
 		static readonly List<GameObject> destroys = new List<GameObject>();
 		static readonly List<Action> nextFrame = new List<Action>();
 		static string sceneToLoad;
+		static string lastError;
 		static float now;
 
 		public static void RegisterScene(string name, Action build)
@@ -89,7 +90,7 @@ namespace UnityEngine
 		}
 
 		// Calls a method by name, private ones too, with or without its one argument; an exception
-		// is logged and the game goes on. False when there is no such method.
+		// is logged and the game goes on, as in Unity. False when there is no such method.
 		internal static bool Call(object target, string method, object argument = null)
 		{
 			Type type = target.GetType();
@@ -106,7 +107,11 @@ namespace UnityEngine
 			}
 			catch (TargetInvocationException e)
 			{
-				Debug.LogError(e.InnerException.GetType().Name + ": " + e.InnerException.Message + " in " + type.Name + "." + method);
+				// Like the editor console's Collapse, an error repeated frame after frame shows once.
+				string error = e.InnerException.GetType().Name + ": " + e.InnerException.Message + " in " + type.Name + "." + method;
+				if (error != lastError)
+					Debug.LogError(error);
+				lastError = error;
 			}
 			return true;
 		}
