@@ -1,5 +1,7 @@
 // Starts a level the way the example does, after clearing what the last test saved, and reads
 // what the game shows.
+using System;
+using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
@@ -29,6 +31,17 @@ public abstract class GameTest
 	{
 		foreach (string command in commands)
 			Program.Command(command);
+	}
+
+	// What the game logs while the commands play.
+	protected static string Logged(params string[] commands)
+	{
+		TextWriter output = Console.Out;
+		StringWriter log = new StringWriter();
+		Console.SetOut(log);
+		Then(commands);
+		Console.SetOut(output);
+		return log.ToString();
 	}
 
 	// The live object of that name, hidden or not; null once it is gone.

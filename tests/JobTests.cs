@@ -104,7 +104,8 @@ public class JobTests : GameTest
 	[Fact]
 	public void RewardedAd_Pays50Coins_FromVungleOrElseUnityAds()
 	{
-		Play(0, 0, "click AdManager ShowAd", "wait 0.1");
+		Play(0, 0);
+		Assert.Contains("It was a simple Ad", Logged("click AdManager ShowAd", "wait 0.1"));
 		Assert.Equal(0, PlayerPrefs.GetInt("Coins"));
 		Then("click AdManager ShowRewarded", "wait 0.1");
 		Assert.Equal(50, PlayerPrefs.GetInt("Coins"));
@@ -180,7 +181,7 @@ public class JobTests : GameTest
 		Then("click GamePlay PunchClick", "click GamePlay KickClick", "click GamePlay HitButtonClick");
 		Assert.True(Bool("Car0", "Punch1") || Bool("Car0", "Punch2"));
 		Assert.True(Bool("Car0", "Kick"));
-		Assert.True(Named("Hand0").GetComponent<Collider>().enabled);
+		Assert.Contains("Enemy has detected", Logged("enter Hand0 Bully"));
 		Then("wait 1.1");
 		Assert.False(Bool("Car0", "Punch1") || Bool("Car0", "Punch2") || Bool("Car0", "Kick"));
 		Assert.False(Named("Hand0").GetComponent<Collider>().enabled);
