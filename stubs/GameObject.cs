@@ -20,11 +20,6 @@ namespace UnityEngine
 			transform = AddComponent<Transform>();
 		}
 
-		public bool activeSelf
-		{
-			get { return active; }
-		}
-
 		public bool activeInHierarchy
 		{
 			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
