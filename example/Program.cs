@@ -80,7 +80,7 @@ public static class Program
 				Contact(words, "OnCollisionExit");
 				break;
 			case "show":
-				GameObject shown = GameObject.Find(words[1]) ?? GamePlayScene.built.FirstOrDefault(o => o && o.name == words[1]);
+				GameObject shown = Named(words[1]);
 				if (shown == null)
 					Console.WriteLine("No object named " + words[1]);
 				else
@@ -97,6 +97,12 @@ public static class Program
 	{
 		Transform canvas = GameObject.Find("Canvas")?.transform;
 		return "Screen: " + string.Join(", ", GamePlayScene.built.Where(o => o && o.activeInHierarchy && o.transform != canvas && o.transform.IsChildOf(canvas)).Select(o => o.GetComponent<Text>() == null ? o.name : o.name + " \"" + o.GetComponent<Text>().text + "\""));
+	}
+
+	// The live object of that name, an active one first, then a hidden one; null once it is gone.
+	public static GameObject Named(string name)
+	{
+		return GameObject.Find(name) ?? GamePlayScene.built.FirstOrDefault(o => o && o.name == name);
 	}
 
 	static GameObject Active(string name)

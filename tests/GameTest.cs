@@ -2,7 +2,6 @@
 // what the game shows.
 using System;
 using System.IO;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.Advertisements;
 using UnityEngine.UI;
@@ -44,24 +43,18 @@ public abstract class GameTest
 		return log.ToString();
 	}
 
-	// The live object of that name, hidden or not; null once it is gone.
-	protected static GameObject Named(string name)
-	{
-		return GamePlayScene.built.FirstOrDefault(o => o && o.name == name) ?? GameObject.Find(name);
-	}
-
 	protected static bool Shown(string name)
 	{
-		return Named(name).activeInHierarchy;
+		return Program.Named(name).activeInHierarchy;
 	}
 
 	protected static string Text(string name)
 	{
-		return Named(name).GetComponent<Text>().text;
+		return Program.Named(name).GetComponent<Text>().text;
 	}
 
 	protected static bool Bool(string name, string parameter)
 	{
-		return Named(name).GetComponent<Animator>().GetBool(parameter);
+		return Program.Named(name).GetComponent<Animator>().GetBool(parameter);
 	}
 }

@@ -9,9 +9,9 @@ public class JobTests : GameTest
 	public void StartLevel_PlacesTheSavedCarAndTurnsOnTheGameAfterTheIntro()
 	{
 		Play(1, 1, "wait 4");
-		Assert.Null(Named("Car0"));
-		Assert.Null(Named("Level0"));
-		Assert.Equal(100, Named("Car1").transform.position.z);
+		Assert.Null(Program.Named("Car0"));
+		Assert.Null(Program.Named("Level0"));
+		Assert.Equal(100, Program.Named("Car1").transform.position.z);
 		Assert.True(Shown("Intro1"));
 		Assert.Equal("Level No 2", Text("LevelNo"));
 		Assert.Equal("Hit the principal with your papers.", Text("LevelHelpText"));
@@ -20,9 +20,9 @@ public class JobTests : GameTest
 		Assert.False(Shown("Intro1"));
 		Assert.False(Shown("LevelHelp"));
 		Assert.True(Shown("CNJoyStick"));
-		Assert.Equal(90, Named("Camera").transform.position.z, 0.5);
-		Assert.Equal(RigidbodyConstraints.FreezeAll, Named("Car1").GetComponent<Rigidbody>().constraints);
-		Assert.True(Named("Car1").GetComponent<Indicator>().enabled);
+		Assert.Equal(90, Program.Named("Camera").transform.position.z, 0.5);
+		Assert.Equal(RigidbodyConstraints.FreezeAll, Program.Named("Car1").GetComponent<Rigidbody>().constraints);
+		Assert.True(Program.Named("Car1").GetComponent<Indicator>().enabled);
 		Assert.Equal("3 / 3", Text("PaperLeft"));
 		Assert.Equal("0 / 2", Text("PaperCollidedWithPrincipal"));
 	}
@@ -97,7 +97,7 @@ public class JobTests : GameTest
 		Play(0, 0, "wait 8.1", "enter Coin1 Car0");
 		Assert.Equal(125, PlayerPrefs.GetInt("Coins"));
 		Assert.Equal("125", Text("Coins"));
-		Assert.True(Named("Level0").GetComponent<AudioSource>().isPlaying);
+		Assert.True(Program.Named("Level0").GetComponent<AudioSource>().isPlaying);
 		Assert.False(Shown("Coin1"));
 	}
 
@@ -141,7 +141,7 @@ public class JobTests : GameTest
 		Play(2, 0, "wait 8.1", "click Stones StonePressed");
 		Assert.True(Bool("Car0", "Dance2"));
 		Then("wait 1");
-		Assert.Null(Named("Stone1"));
+		Assert.Null(Program.Named("Stone1"));
 		Assert.True(Shown("HeldBall"));
 		Then("click GamePlay ThrowBall", "hit CarA Ball(Clone)", "wait 0.1");
 		Assert.Equal("1 / 2", Text("PaperLeft"));
@@ -161,13 +161,13 @@ public class JobTests : GameTest
 	public void OrangeFight_TwoBallHitsKillTheKids_AndOrangesHurtThePlayer()
 	{
 		Play(3, 0, "wait 8.1", "click Kid1 OrangeSys", "hit Car0 KidOrange(Clone)", "wait 0.1");
-		Assert.Equal(0.08f, Named("HealthBar").transform.localScale.x);
+		Assert.Equal(0.08f, Program.Named("HealthBar").transform.localScale.x);
 		Then("click Oranges OrangePressed", "wait 1", "click GamePlay ThrowBall", "hit Kid1 Ball(Clone)", "wait 0.1");
-		Assert.Equal(0.1f, Named("Kid1Bar").transform.localScale.x);
+		Assert.Equal(0.1f, Program.Named("Kid1Bar").transform.localScale.x);
 		Assert.False(Shown("LevelCompleteScreen"));
 		Then("click Oranges OrangePressed", "wait 1", "click GamePlay ThrowBall", "hit Kid2 Ball(Clone)", "wait 1.1");
-		Assert.Null(Named("Kid1"));
-		Assert.Null(Named("Kid2"));
+		Assert.Null(Program.Named("Kid1"));
+		Assert.Null(Program.Named("Kid2"));
 		Assert.True(Shown("LevelCompleteScreen"));
 	}
 
@@ -175,23 +175,23 @@ public class JobTests : GameTest
 	public void Melee_TheBullysBlowCostsHealth_AndThePlayersMovesPlay()
 	{
 		Play(3, 0, "wait 11");
-		Assert.Equal(Named("Car0").transform.position, Named("Bully").transform.position);
+		Assert.Equal(Program.Named("Car0").transform.position, Program.Named("Bully").transform.position);
 		Then("enter BullyFist Car0", "enter BullyFoot Car0", "wait 0.1");
-		Assert.True(Named("HealthBar").transform.localScale.x < 0.1f);
+		Assert.True(Program.Named("HealthBar").transform.localScale.x < 0.1f);
 		Then("click GamePlay PunchClick", "click GamePlay KickClick", "click GamePlay HitButtonClick");
 		Assert.True(Bool("Car0", "Punch1") || Bool("Car0", "Punch2"));
 		Assert.True(Bool("Car0", "Kick"));
 		Assert.Contains("Enemy has detected", Logged("enter Hand0 Bully"));
 		Then("wait 1.1");
 		Assert.False(Bool("Car0", "Punch1") || Bool("Car0", "Punch2") || Bool("Car0", "Kick"));
-		Assert.False(Named("Hand0").GetComponent<Collider>().enabled);
+		Assert.False(Program.Named("Hand0").GetComponent<Collider>().enabled);
 	}
 
 	[Fact]
 	public void SceneHelpers_DogScheduleHelpersButtonsAndPlayerToggles()
 	{
 		Play(4, 0, "wait 1");
-		splineMove dog = Named("Dog").GetComponent<splineMove>();
+		splineMove dog = Program.Named("Dog").GetComponent<splineMove>();
 		Assert.False(dog.enabled);
 		Assert.False(Shown("Puppy"));
 		Assert.False(Shown("Helper2"));

@@ -9,12 +9,12 @@ public class RuleTests : GameTest
 	public void RescueAndPianoButton_AlsoCompleteTheLevel()
 	{
 		Play(0, 0, "wait 8.1", "enter Hostage Car0", "wait 0.1");
-		Assert.Null(Named("Hostage"));
+		Assert.Null(Program.Named("Hostage"));
 		Assert.True(Shown("RescuePoint"));
 		Then("enter RescuePoint Car0");
 		Assert.True(Shown("LevelCompleteScreen"));
 		Play(0, 0, "wait 8.1", "enter Coin1 Car0", "click GamePlay EnableButtonScren");
-		Assert.False(Named("Level0").GetComponent<AudioSource>().isPlaying);
+		Assert.False(Program.Named("Level0").GetComponent<AudioSource>().isPlaying);
 		Assert.True(Shown("PianoButton"));
 		Then("click GamePlay GameClearClick");
 		Assert.False(Shown("PianoButton"));
@@ -82,11 +82,11 @@ public class RuleTests : GameTest
 		for (int hit = 0; hit < 8; hit++)
 			Then("wait 1.6", "click Kid1 OrangeSys", "hit Car0 KidOrange(Clone)");
 		Then("wait 0.1");
-		Assert.Equal(0f, Named("HealthBar").transform.localScale.x);
+		Assert.Equal(0f, Program.Named("HealthBar").transform.localScale.x);
 		Assert.False(Shown("FailedScreen"));
 		Then("wait 1");
 		Assert.True(Shown("FailedScreen"));
-		Assert.Null(Named("Car0"));
+		Assert.Null(Program.Named("Car0"));
 	}
 
 	[Fact]
