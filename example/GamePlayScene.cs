@@ -28,11 +28,13 @@ public static class GamePlayScene
 		return Make(name, parent).AddComponent<Text>();
 	}
 
-	// A LevelBall with three balls, of which only the first is shown.
-	static void Balls(string name, GameObject level, GamePlay gamePlay, GameObject pickUpButton, GameObject throwButton)
+	// A LevelBall with that many balls, of which only the first is shown.
+	static void Balls(string name, int number, GameObject level, GamePlay gamePlay, GameObject pickUpButton, GameObject throwButton)
 	{
 		LevelBall balls = Make(name + "s", level).AddComponent<LevelBall>();
-		balls.balls = new[] { Make(name + "1", level), Make(name + "2", level, false), Make(name + "3", level, false) };
+		balls.balls = new GameObject[number];
+		for (int i = 0; i < balls.balls.Length; i++)
+			balls.balls[i] = Make(name + (i + 1), level, i == 0);
 		balls.gameplay = gamePlay;
 		balls.button1 = pickUpButton;
 		balls.button2 = throwButton;
@@ -133,7 +135,7 @@ public static class GamePlayScene
 
 		GameObject paper = gamePlay.Levels[1];
 		gamePlay.LevelsInfo[1].FreezePosition = true;
-		Balls("Paper", paper, gamePlay, pickUpButton, throwButton);
+		Balls("Paper", 3, paper, gamePlay, pickUpButton, throwButton);
 		Make("Desk", paper).AddComponent<NoteEdit>().button1 = pickUpButton;
 		Make("Principal", paper).AddComponent<PrincipalMoveMent>().gameplay = gamePlay;
 		GameObject student = Make("Student", paper);
@@ -142,7 +144,7 @@ public static class GamePlayScene
 
 		GameObject hit = gamePlay.Levels[2];
 		gamePlay.LevelsInfo[2].hit = true;
-		Balls("Stone", hit, gamePlay, pickUpButton, throwButton);
+		Balls("Stone", 3, hit, gamePlay, pickUpButton, throwButton);
 		Make("CarA", hit).AddComponent<CarBroken>().gameplay = gamePlay;
 		Make("CarB", hit).AddComponent<CarBroken>().gameplay = gamePlay;
 		Make("Cone", hit).AddComponent<coneCollisionDetection>().gameplay = gamePlay;
@@ -154,7 +156,9 @@ public static class GamePlayScene
 
 		GameObject fight = gamePlay.Levels[3];
 		gamePlay.LevelsInfo[3].orangeFight = true;
-		Balls("Orange", fight, gamePlay, pickUpButton, throwButton);
+		// Two kids take two hits each.
+		gamePlay.LevelsInfo[3].TotalPaper = 5;
+		Balls("Orange", 5, fight, gamePlay, pickUpButton, throwButton);
 		GameObject orange = Make("KidOrange", prefabs);
 		orange.AddComponent<orangescript>();
 		foreach (string name in new[] { "Kid1", "Kid2" })
@@ -176,7 +180,9 @@ public static class GamePlayScene
 		bully.tag = "Enemy";
 		bully.transform.position = new Vector3(0, 0, 310);
 		bully.AddComponent<Animator>();
-		bully.AddComponent<NavMeshAgent>().speed = 5;
+		NavMeshAgent agent = bully.AddComponent<NavMeshAgent>();
+		agent.speed = 5;
+		agent.stoppingDistance = 1;
 		EnemyControl control = bully.AddComponent<EnemyControl>();
 		control.RotatonDamping = 5;
 		control.Punch = control.Kick = bully.AddComponent<AudioSource>();

@@ -28,14 +28,14 @@ public class ChildAnimated : MonoBehaviour
 	
     }
 	/// <summary>
-	/// Each ball hit adds to the static Enemy.count, which every Enemy shares, and turns this child
-	/// toward the selected player.
+	/// Each ball hit adds to this child's own Enemy count and turns this child toward the selected
+	/// player.
 	/// </summary>
 	void OnCollisionEnter (Collision collision)
 	{
 		if(collision.gameObject.tag =="ball")
 		{
-			Enemy.count= Enemy.count +1;
+			healthscript.count= healthscript.count +1;
 			Hit = true;
 			// Hit blocks new throws in Update for one second.
 			Invoke("DisAbleHit", 1f);

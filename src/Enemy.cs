@@ -7,9 +7,9 @@ public class Enemy : MonoBehaviour
 {
 	public Transform Scale;
 	/// <summary>
-	/// Static, so all Enemy instances share one hit count. Every Start resets it to zero.
+	/// Hits on this enemy, added by its ChildAnimated.
 	/// </summary>
-	public static int count;
+	public int count;
 	private int val;
 	public float values = 0.2f;
     // Use this for initialization
@@ -64,6 +64,7 @@ public class Enemy : MonoBehaviour
 	}
 	void DeadCall()
 	{
+		val = count;
 		GetComponent <Animator>().SetBool("Throw", false);
 		GetComponent <Animator>().SetBool("Hit", false);
 		// The object is destroyed one second later so the death pose can show first.

@@ -40,9 +40,8 @@ public class EnemyControl : MonoBehaviour
 		// Check if player is close enough to the gameobject
 		if (PlayerDistance < DistanceFollow)
 		{
-			// Any positive distance keeps chasing. Only an exact distance of 0 reaches the attack
-			// branch.
-			if(PlayerDistance >0)
+			// Chases until the agent is within its stopping distance of the player, then attacks.
+			if(PlayerDistance > agent.stoppingDistance)
 			{
 				LookAtRotation();
 			Chase();

@@ -234,12 +234,14 @@ public class GamePlay : MonoBehaviour
 	{
 		fail = true;
 		ShowUnityRewardedAd();
-		FailedScreen.SetActive(false);
 		
 	}
 
 	public void SkipLevel()
 	{
+		// The failed screen stays up until the skip is paid, so a skipped or missing ad leaves the
+		// player on it.
+		FailedScreen.SetActive(false);
 		// CurrentLevel advances only when it is not the last level and not ahead of LevelNo.
 		// Otherwise it is written back unchanged.
 		if(PlayerPrefs.GetInt("CurrentLevel") < PlayerPrefs.GetInt("TotalLevels") -1 && PlayerPrefs.GetInt("CurrentLevel") <= PlayerPrefs.GetInt("LevelNo"))
@@ -519,6 +521,12 @@ public class GamePlay : MonoBehaviour
 			// keyed on this flag.
 			InitializeVungle.rewardedAd = true;
 		}
+		else
+		{
+			// No ad plays, so the skip or extra time request ends here.
+			fail = false;
+			timesof = false;
+		}
 	}
 	void ShowUnityRewardedAd()
 	{
@@ -560,6 +568,9 @@ public class GamePlay : MonoBehaviour
                 Debug.LogError("The ad failed to be shown.");
                 break;
         }
+		// The request ends with its ad, so a later ad is not taken for it.
+		fail = false;
+		timesof = false;
     }
 	public void ReduceScaler()
 	{

@@ -28,6 +28,7 @@ public class HealthDecrese : MonoBehaviour
 	}
 	void DeadCall()
 	{
+		val = count;
 		Invoke("DestroyObject", 1);
 	}
 		

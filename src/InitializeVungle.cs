@@ -65,9 +65,12 @@ public class InitializeVungle : MonoBehaviour
 				Debug.Log("It was a simple Ad");
 			}
 		}
-		// Both flags are cleared after every finish, whether the ad was watched to the end or not.
+		// The flags and GamePlay's skip and extra time requests are cleared after every finish,
+		// whether the ad was watched to the end or not.
 		simpleAd =false;
 		rewardedAd =false;
+		GamePlay.fail = false;
+		GamePlay.timesof = false;
 		
 		Debug.Log ("onAdFinishedEvent. watched: " + arg.TimeWatched + ", length: " + arg.TotalDuration + ", isCompletedView: " + arg.IsCompletedView);
 	}

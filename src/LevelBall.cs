@@ -38,10 +38,10 @@ public class LevelBall : MonoBehaviour {
 		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doPullLeverCheckFalse ();
 		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doDance2False ();
 		gameplay.SelectedCar.GetComponent<assetEnable> ().EnableBall ();
-		// Increments before indexing, so calling this on the last ball indexes past the end of the
-		// array.
+		// Shows the next ball only while one remains.
 		count++;
-		balls [count].SetActive (true);
+		if (count < balls.Length)
+			balls [count].SetActive (true);
 	}
 	public void StonePressed(){
 		button1.SetActive (false);

@@ -32,7 +32,7 @@ public class LevelCollision : MonoBehaviour {
 			Invoke ("ActiveBanner", .5f);
 			Invoke ("CancelPull", .5f);
 		} else {
-			Destroy (Cubes [count]);
+			Destroy (Cubes [Cubes.Length - 1]);
 			Invoke ("LevelComplete", 2f);
 		}
 	}
@@ -51,7 +51,8 @@ public class LevelCollision : MonoBehaviour {
 	public void CancelPulls(){
 		Destroy (Cubes [count]);
 		count++;
-		Cubes [count].SetActive (true);	
+		if (count < Cubes.Length)
+			Cubes [count].SetActive (true);	
 		gameplay.SelectedCar.GetComponent<HeroCtrl> ().doPullLeverCheckFalse ();
 		gameplay.SelectedCar.GetComponent<assetEnable> ().EnableAsset ();
 

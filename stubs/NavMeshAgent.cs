@@ -1,10 +1,11 @@
-// Stand-in for UnityEngine.NavMeshAgent: moves its object straight to the destination at its speed
-// each frame; there is no mesh to walk around.
+// Stand-in for UnityEngine.NavMeshAgent: moves its object straight toward the destination at its
+// speed each frame, until it is within stoppingDistance of it; there is no mesh to walk around.
 namespace UnityEngine
 {
 	public class NavMeshAgent : Behaviour
 	{
 		public float speed = 3.5f;
+		public float stoppingDistance;
 		Vector3 destination;
 		bool moving;
 
@@ -16,7 +17,7 @@ namespace UnityEngine
 
 		void Update()
 		{
-			if (moving)
+			if (moving && Vector3.Distance(transform.position, destination) > stoppingDistance)
 				transform.position = Vector3.MoveTowards(transform.position, destination, speed * Time.deltaTime);
 		}
 	}

@@ -155,17 +155,26 @@ public class JobTests : GameTest
 		Assert.False(Shown("LeverButton"));
 		Assert.True(Shown("Banner2"));
 		Assert.True(Shown("LevelCompleteScreen"));
+		Play(2, 0, "wait 8.1", "click Lockers ColliderClick", "wait 1", "click Lockers TheftClick", "wait 1");
+		Assert.Null(Program.Named("Cube2"));
+		Assert.False(Bool("Car0", "PullLever"));
+		Assert.True(Shown("HeldAsset"));
 	}
 
 	[Fact]
-	public void OrangeFight_TwoBallHitsKillTheKids_AndOrangesHurtThePlayer()
+	public void OrangeFight_TwoBallHitsKillAKid_AndOrangesHurtThePlayer()
 	{
 		Play(3, 0, "wait 8.1", "click Kid1 OrangeSys", "hit Car0 KidOrange(Clone)", "wait 0.1");
 		Assert.Equal(0.08f, Program.Named("HealthBar").transform.localScale.x);
 		Then("click Oranges OrangePressed", "wait 1", "click GamePlay ThrowBall", "hit Kid1 Ball(Clone)", "wait 0.1");
 		Assert.Equal(0.1f, Program.Named("Kid1Bar").transform.localScale.x);
-		Assert.False(Shown("LevelCompleteScreen"));
 		Then("click Oranges OrangePressed", "wait 1", "click GamePlay ThrowBall", "hit Kid2 Ball(Clone)", "wait 1.1");
+		Assert.NotNull(Program.Named("Kid1"));
+		Assert.Equal(0.1f, Program.Named("Kid2Bar").transform.localScale.x);
+		foreach (string kid in new[] { "Kid1", "Kid2" })
+			Then("click Oranges OrangePressed", "wait 1", "click GamePlay ThrowBall", "hit " + kid + " Ball(Clone)", "wait 0.1");
+		Assert.False(Shown("LevelCompleteScreen"));
+		Then("wait 1");
 		Assert.Null(Program.Named("Kid1"));
 		Assert.Null(Program.Named("Kid2"));
 		Assert.True(Shown("LevelCompleteScreen"));
@@ -175,7 +184,7 @@ public class JobTests : GameTest
 	public void Melee_TheBullysBlowCostsHealth_AndThePlayersMovesPlay()
 	{
 		Play(3, 0, "wait 11");
-		Assert.Equal(Program.Named("Car0").transform.position, Program.Named("Bully").transform.position);
+		Assert.Equal(1, Vector3.Distance(Program.Named("Car0").transform.position, Program.Named("Bully").transform.position), 0.1);
 		Then("enter BullyFist Car0", "enter BullyFoot Car0", "wait 0.1");
 		Assert.True(Program.Named("HealthBar").transform.localScale.x < 0.1f);
 		Then("click GamePlay PunchClick", "click GamePlay KickClick", "click GamePlay HitButtonClick");

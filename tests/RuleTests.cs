@@ -63,6 +63,11 @@ public class RuleTests : GameTest
 		Assert.True(Shown("TimesUpScreen"));
 		Then("enter Pit Car0", "click GamePlay SkipLevelCLick", "wait 0.1");
 		Assert.Equal(0, PlayerPrefs.GetInt("LevelNo"));
+		Assert.True(Shown("FailedScreen"));
+		Vungle.watchedToEnd = true;
+		Then("click AdManager ShowRewarded", "wait 0.1");
+		Assert.Equal(50, PlayerPrefs.GetInt("Coins"));
+		Assert.Equal(0, PlayerPrefs.GetInt("LevelNo"));
 	}
 
 	[Fact]
