@@ -28,11 +28,11 @@ public static class GamePlayScene
 		return Make(name, parent).AddComponent<Text>();
 	}
 
-	// A LevelBall with that many balls, of which only the first is shown.
-	static void Balls(string name, int number, GameObject level, GamePlay gamePlay, GameObject pickUpButton, GameObject throwButton)
+	// A LevelBall with the level's TotalPaper balls, of which only the first is shown.
+	static void Balls(string name, SelectedLevelInfo info, GameObject level, GamePlay gamePlay, GameObject pickUpButton, GameObject throwButton)
 	{
 		LevelBall balls = Make(name + "s", level).AddComponent<LevelBall>();
-		balls.balls = new GameObject[number];
+		balls.balls = new GameObject[(int)info.TotalPaper];
 		for (int i = 0; i < balls.balls.Length; i++)
 			balls.balls[i] = Make(name + (i + 1), level, i == 0);
 		balls.gameplay = gamePlay;
@@ -135,7 +135,7 @@ public static class GamePlayScene
 
 		GameObject paper = gamePlay.Levels[1];
 		gamePlay.LevelsInfo[1].FreezePosition = true;
-		Balls("Paper", 3, paper, gamePlay, pickUpButton, throwButton);
+		Balls("Paper", gamePlay.LevelsInfo[1], paper, gamePlay, pickUpButton, throwButton);
 		Make("Desk", paper).AddComponent<NoteEdit>().button1 = pickUpButton;
 		Make("Principal", paper).AddComponent<PrincipalMoveMent>().gameplay = gamePlay;
 		GameObject student = Make("Student", paper);
@@ -144,7 +144,7 @@ public static class GamePlayScene
 
 		GameObject hit = gamePlay.Levels[2];
 		gamePlay.LevelsInfo[2].hit = true;
-		Balls("Stone", 3, hit, gamePlay, pickUpButton, throwButton);
+		Balls("Stone", gamePlay.LevelsInfo[2], hit, gamePlay, pickUpButton, throwButton);
 		Make("CarA", hit).AddComponent<CarBroken>().gameplay = gamePlay;
 		Make("CarB", hit).AddComponent<CarBroken>().gameplay = gamePlay;
 		Make("Cone", hit).AddComponent<coneCollisionDetection>().gameplay = gamePlay;
@@ -158,7 +158,7 @@ public static class GamePlayScene
 		gamePlay.LevelsInfo[3].orangeFight = true;
 		// Two kids take two hits each.
 		gamePlay.LevelsInfo[3].TotalPaper = 5;
-		Balls("Orange", 5, fight, gamePlay, pickUpButton, throwButton);
+		Balls("Orange", gamePlay.LevelsInfo[3], fight, gamePlay, pickUpButton, throwButton);
 		GameObject orange = Make("KidOrange", prefabs);
 		orange.AddComponent<orangescript>();
 		foreach (string name in new[] { "Kid1", "Kid2" })
