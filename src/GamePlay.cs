@@ -285,9 +285,6 @@ public class GamePlay : MonoBehaviour
 
 	public void ShowStar()
 	{
-		float timevalue = (timer/LevelInfo.Time) * 100;
-		int num = (int) timer;
-		
 		// Every completion gives a flat 400 coins, however much time is left.
 		PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt("Coins") + 400);
 		coin.text = PlayerPrefs.GetInt("Coins").ToString();
@@ -575,7 +572,6 @@ public class GamePlay : MonoBehaviour
 	public void ReduceScaler()
 	{
 		timer -=  Time.deltaTime;
-		float values = timer/ LevelInfo.Time;
 	}
 	public void SetTimer()
 	{
