@@ -50,10 +50,10 @@ public class EnemyControl : MonoBehaviour
 			{
 				LookAtRotation();
 				gameObject.GetComponent <Animator>().SetBool("Run", false);
-				bool a = gameObject.GetComponent <Animator>().GetBool("Hit");
+				bool hitPlaying = gameObject.GetComponent <Animator>().GetBool("Hit");
 				// Attacks only when no earlier attack is pending (Check) and the Hit animation is
 				// not playing.
-				if(Check == true && a == false)
+				if(Check == true && hitPlaying == false)
 				{
 					HitPlayer();
 				}
@@ -83,8 +83,8 @@ public class EnemyControl : MonoBehaviour
 		// Check stays false until Resume runs one second later, which limits attacks to one per
 		// second.
 		Check = false;
-		int xx = Random.Range(0,10);
-		if(xx >5)
+		int rnd = Random.Range(0,10);
+		if(rnd >5)
 		{
 			gameObject.GetComponent <Animator>().SetBool("Punch", true);
 			punch = true;
