@@ -10,13 +10,12 @@ public class LevelBall : MonoBehaviour {
 	public GameObject button1;
 	public GameObject button2;
 	public static int count;
-	bool LevelFailed;
+	bool FailCheck;
 	// Use this for initialization
 	void Start () {
 		count = 0;
-		// Here true means the fail check has not fired yet; it is cleared once so GameOver is
-		// scheduled only once.
-		LevelFailed = true;
+		// True until the fail check fires; it is cleared once so GameOver is scheduled only once.
+		FailCheck = true;
 	}
 	public void BallButtonPressed(){
 		balls [count].GetComponent<Collider> ().enabled = false;
@@ -73,12 +72,12 @@ public class LevelBall : MonoBehaviour {
 			count++;
 
 			throwball.EnableNextBall = false;
-			if (LevelFailed) {
+			if (FailCheck) {
 				// When count reaches the array length every ball has been used, and the level
 				// fails two seconds later.
 				if (balls.Length == count) {
 					Invoke ("LevelFail", 2f);
-					LevelFailed = false;
+					FailCheck = false;
 				} else {
 					balls [count].SetActive (true);
 				}
