@@ -17,9 +17,9 @@ public class LevelHelp : MonoBehaviour {
 	}
 	IEnumerator Animate()
 	{
-		foreach(char a in all.ToCharArray())
+		foreach(char letter in all.ToCharArray())
 		{
-			LevelHelpText.text =LevelHelpText.text + a;
+			LevelHelpText.text =LevelHelpText.text + letter;
 			// Waits one frame and then time seconds, so each character takes at least a frame even
 			// when time is zero.
 			yield return 0;
