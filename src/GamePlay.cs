@@ -549,13 +549,11 @@ public class GamePlay : MonoBehaviour
 				if(fail == true)
 				{
 					SkipLevel();
-					fail = false;
 					
 				}
 				else if(timesof == true)
 				{
 					ResumeLevel();
-					timesof = false;
 				}
                 break;
             case ShowResult.Skipped:

@@ -45,13 +45,11 @@ public class InitializeVungle : MonoBehaviour
 					// The controller is found by the object name "GamePlay", and SendMessage calls
 					// the method by name.
 					GameObject.Find("GamePlay").SendMessage("SkipLevel");
-					GamePlay.fail = false;
 					
 				}
 				else if(GamePlay.timesof == true)
 				{
 					GameObject.Find("GamePlay").SendMessage("ResumeLevel");
-					GamePlay.timesof = false;
 				}
 				else
 				{
